@@ -8,6 +8,7 @@ public class gamemanager : MonoBehaviour
     public float slowness = 10;
     public void endgame()
     {
+        if(Time.timeScale == 1)
         StartCoroutine(restart());
     }
     IEnumerator restart()

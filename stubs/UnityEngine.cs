@@ -82,7 +82,7 @@ namespace UnityEngine
 	{
 		public static float time, timeSinceLevelLoad, timeScale = 1, fixedDeltaTime = 0.02f;
 		public static float deltaTime => fixedDeltaTime;
-		// One physics step; unit boxes, mass 1, no gravity, no bounce.
+		// One physics step.
 		public static void Frame()
 		{
 			var objects = GameObject.all.ToArray();

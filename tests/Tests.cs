@@ -35,7 +35,9 @@ public class Tests
 	{
 		for (int i = 0; i < 1000 && Time.timeScale == 1; i++)
 			Program.Play("", 1);
-		Program.Play("", 45);
+		Program.Play("d", 1);
+		Program.Play("q", 3);
+		Program.Play("", 40);
 		Assert.Equal(0.1f, Time.timeScale);
 		Program.Play("", 10);
 		Assert.Equal(1, Time.timeScale);

@@ -15,12 +15,12 @@ public class gamemanager : MonoBehaviour
     {
         // With slowness 10, time runs at 0.1x and physics steps shrink to match.
         Time.timeScale = 1 / slowness;
-        Time.fixedDeltaTime = Time.fixedDeltaTime / (slowness);
+        Time.fixedDeltaTime = Time.fixedDeltaTime / slowness;
         // This wait is in scaled time, so 0.1 scaled seconds last about one real second.
-        yield return new WaitForSeconds(1 / slowness - 0);
+        yield return new WaitForSeconds(1 / slowness);
         Time.timeScale = 1;
         // Multiplying back undoes the earlier division before the scene reloads.
-        Time.fixedDeltaTime = Time.fixedDeltaTime * (slowness);
+        Time.fixedDeltaTime = Time.fixedDeltaTime * slowness;
         SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex);
     }
 

@@ -8,7 +8,7 @@ public class score : MonoBehaviour
     private void Update()
     {
         // Truncating to whole seconds makes the score reset when the level reloads.
-        int timesc = (int)Time.timeSinceLevelLoad;
-        scoring.text = timesc.ToString();
+        int seconds = (int)Time.timeSinceLevelLoad;
+        scoring.text = seconds.ToString();
     }
 }
